@@ -1,0 +1,188 @@
+using GSuiteAPI;
+using Google.Apis.Admin.Directory.directory_v1;
+using Google.Apis.Sample.MVC4;
+using RecordImporter;
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Web.Mvc;
+using XMLImporter;
+
+namespace ServiceCensusCore.Controllers
+{
+    /// <summary>
+    /// Controller that signs the caller in to Google, reads devices from the organisation's
+    /// directory and writes them as XML files for import.
+    /// </summary>
+    public class GSuiteController : Controller
+    {
+        private Converter _converter;
+        private XMLImportToolManager _importTool;
+        private GSuiteClient _manager;
+        private const string ApplicationName = "Bravovio ChromeBooks";
+        private string _strPath = @"C:\Program Files (x86)\Vector\ConnectServer\Import\ExternalData\";
+
+        [HttpPost]
+        public async Task<ActionResult> MobileDevicesToXML(string userName)
+        {
+            try
+            {
+                // The flow metadata is a single shared static, created by the first request that
+                // needs it; the callback controller reads the same instance.
+                if (AuthResources.AppFlowMetadata == null)
+                {
+                    AuthResources.AppFlowMetadata = new AppFlowMetadata();
+                }
+
+                // With no stored credential this returns a redirect URI to Google's consent page
+                // instead of a credential, so the method is re-entered after sign-in.
+                var result = await new AuthorizationCodeMvcApp(this, AuthResources.AppFlowMetadata).
+                                    AuthorizeAsync(CancellationToken.None);
+                if (result.Credential != null)
+                {
+                    var service = new DirectoryService(new Google.Apis.Services.
+                        BaseClientService.Initializer()
+                    {
+                        HttpClientInitializer = result.Credential,
+                        ApplicationName = ApplicationName,
+                    });
+
+                    MqCenCore.MqCensusSessionCore sess = new MqCenCore.MqCensusSessionCore();
+                    MqCenCore.VNLogonInfoFile logonInfo = new MqCenCore.VNLogonInfoFile(MqCenCore.VNLogonInfoFile.GetServiceLogonInfoFile());
+
+                    // Service-account settings come from the census session, so nothing is fetched
+                    // or written when the trusted session fails to open; the JSON success message
+                    // is still returned.
+                    if (sess.OpenTrustedSession(logonInfo.User, logonInfo.CenSessionFile, "<trusted-session-key>"))
+                    {
+                        string privateKey = sess.Settings.GetSettingValue(MqCenCore.ConfigurationItemManager.Setting.GSuitePrivateKey);
+                        string accountEmail = sess.Settings.GetSettingValue(MqCenCore.ConfigurationItemManager.Setting.GSuiteServiceAccountEmail);
+                        // A new client is built per request from the stored key and account email;
+                        // the field is overwritten by every call.
+                        _manager = new GSuiteClient(privateKey, accountEmail);
+
+                        var mobileDevices = await _manager.GetMobileDevices(service);
+
+                        MqCenCore.VNProject devicesProject = sess.OpenProject(MqCenCore.VNProject.ProjTemplate.GoogleDevices);
+                        _converter = new Converter(devicesProject, RecordImporter.Enums.XMLConverterSpecialCondition.GSuiteDeviceManager);
+
+                        // Output goes to a fixed folder under the import directory with a fixed
+                        // file name, so each run replaces the previous file.
+                        _converter.ConvertToVNXML(_strPath + "MobileDevices\\", "MobileDevices.xml", mobileDevices);
+                    }
+
+
+                    return Json(new
+                    {
+                        success = true,
+                        message = "Now you can close this window"
+                    }, JsonRequestBehavior.AllowGet);
+                }
+                else
+                {
+                    // Sends the browser to Google sign-in; the callback later redirects back here
+                    // through the state stored by the flow.
+                    return new RedirectResult(result.RedirectUri);
+                }
+
+            }
+            catch (Exception ex)
+            {
+
+                throw;
+            }
+        }
+
+
+        [HttpGet]
+        public async Task<ActionResult> ChomeOSDevicesToXML()
+        {
+
+            try
+            {
+                // The username query value is only checked for presence and is not used further.
+                if (string.IsNullOrEmpty(Request.QueryString["username"]))
+                {
+                    return Json(new
+                    {
+                        success = false,
+                        flag = false,
+                        message = "The User Name is required."
+                    }, JsonRequestBehavior.AllowGet);
+                }
+
+                if (AuthResources.AppFlowMetadata == null)
+                {
+                    AuthResources.AppFlowMetadata = new AppFlowMetadata();
+                }
+
+                var result = await new AuthorizationCodeMvcApp(this, AuthResources.AppFlowMetadata).
+                    AuthorizeAsync(CancellationToken.None);
+                if (result.Credential != null)
+                {
+                    var service = new DirectoryService(new Google.Apis.Services.
+                        BaseClientService.Initializer()
+                    {
+                        HttpClientInitializer = result.Credential,
+                        ApplicationName = ApplicationName,
+                    });
+
+
+                    var metadataService = new MqCenCore.MqCensusSessionCore();
+                    MqCenCore.VNLogonInfoFile logonInfo = new MqCenCore.VNLogonInfoFile(MqCenCore.VNLogonInfoFile.GetServiceLogonInfoFile());
+
+                    if (metadataService.OpenTrustedSession(logonInfo.User, logonInfo.CenSessionFile, "<trusted-session-key>"))
+                    {
+                        string privateKey = metadataService.Settings.GetSettingValue(MqCenCore.ConfigurationItemManager.Setting.GSuitePrivateKey);
+                        string accountEmail = metadataService.Settings.GetSettingValue(MqCenCore.ConfigurationItemManager.Setting.GSuiteServiceAccountEmail);
+                        _manager = new GSuiteClient(privateKey, accountEmail);
+
+
+                        // Both device lists are fetched before anything is written, so a failure
+                        // in either call leaves both XML files untouched.
+                        var chromeOSDevices = await _manager.GetChromeOsDevices(service);
+                        var mobileDevices = await _manager.GetMobileDevices(service);
+
+                        MqCenCore.VNProject devicesProject = metadataService.OpenProject(MqCenCore.VNProject.ProjTemplate.GoogleDevices);
+                        _converter = new Converter(devicesProject, RecordImporter.Enums.XMLConverterSpecialCondition.GSuiteDeviceManager);
+
+                        _converter.ConvertToVNXML(_strPath + "ChromeOsDevices\\", "ChomeOSDevices.xml", chromeOSDevices);
+                        _converter.ConvertToVNXML(_strPath + "MobileDevices\\", "MobileDevices.xml", mobileDevices);
+
+                        // Import jobs run only after both files are written, one after the other,
+                        // so each job sees a complete file.
+                        _importTool = new XMLImportToolManager();
+
+                        await _importTool.Run("46");
+                        await _importTool.Run("47");
+                    }
+                    // Redirects to the index page even when the trusted session did not open.
+                    return RedirectToAction("IndexAsync", "GSuite");
+                }
+                else
+                {
+                    return new RedirectResult(result.RedirectUri);
+                }
+
+            }
+            catch (Exception ex)
+            {
+                throw;
+            }
+
+        }
+
+        [HttpGet]
+        public ActionResult IndexAsync(CancellationToken cancellationToken)
+        {
+            try
+            {
+                return View();
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+    }
+}
