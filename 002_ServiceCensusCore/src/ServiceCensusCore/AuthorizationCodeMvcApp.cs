@@ -8,6 +8,7 @@ using Google.Apis;
 using Google.Apis.Auth.OAuth2;
 using Google.Apis.Auth.OAuth2.Flows;
 using Google.Apis.Auth.OAuth2.Mvc;
+using Google.Apis.Auth.OAuth2.Web;
 using Google.Apis.Util.Store;
 
 namespace ServiceCensusCore

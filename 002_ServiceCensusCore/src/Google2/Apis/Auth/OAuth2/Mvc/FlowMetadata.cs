@@ -4,7 +4,7 @@ using System.Web.Mvc;
 using Google.Apis.Auth.OAuth2;
 using Google.Apis.Auth.OAuth2.Flows;
 
-namespace Google2.Apis.Auth.OAuth2.Mvc
+namespace Google.Apis.Auth.OAuth2.Mvc
 {
     /// <summary>
     /// Abstract ASP.NET MVC strong-typed flow metadata.
