@@ -62,7 +62,7 @@ namespace GSuiteAPI
             await Task.Run(() =>
             {
                 var c = (from y in SessionGsuite.Credentials
-                          where y.Key == key
+                          where y.Key == GenerateStoredKey(key, typeof(T))
                           select y
                 ).FirstOrDefault();
                 SessionGsuite.Credentials.Remove(c);

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Web.Mvc;
 using Google.Apis.Admin.Directory.directory_v1;
 using Google.Apis.Auth.OAuth2;
@@ -21,7 +22,7 @@ namespace Google.Apis.Sample.MVC4
         public AppFlowMetadata()
         {
             // Tokens from this flow go to EFDataStore and therefore into the shared static list.
-            _flow = new GoogleAuthorizationCodeFlow(new GoogleAuthorizationCodeFlow.Initializer
+            _flow = new GoogleAuthorizationCodeFlow(new Initializer
             {
                 ClientSecrets = new ClientSecrets
                 {
@@ -34,6 +35,22 @@ namespace Google.Apis.Sample.MVC4
                     DirectoryService.Scope.AdminDirectoryDeviceChromeos },
                 DataStore = new GSuiteAPI.EFDataStore()
             });
+        }
+
+        /// <summary>
+        /// Google's addresses unless Web.config's appSettings name others.
+        /// </summary>
+        private class Initializer : GoogleAuthorizationCodeFlow.Initializer
+        {
+            public Initializer()
+                : base(Setting("GoogleAuthorizationUrl", GoogleAuthConsts.OidcAuthorizationUrl),
+                    Setting("GoogleTokenUrl", GoogleAuthConsts.OidcTokenUrl),
+                    Setting("GoogleRevokeUrl", GoogleAuthConsts.RevokeTokenUrl)) { }
+
+            private static string Setting(string key, string google)
+            {
+                return ConfigurationManager.AppSettings[key] ?? google;
+            }
         }
 
         public override string GetUserId(Controller controller)
