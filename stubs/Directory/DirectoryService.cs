@@ -89,6 +89,30 @@ namespace Google.Apis.Admin.Directory.directory_v1
         }
     }
 
+    /// <summary>
+    /// Lists one customer's devices of one kind (mobile, chromeos).
+    /// </summary>
+    public abstract class DevicesListRequest<TResponse> : DirectoryBaseServiceRequest<TResponse>
+    {
+        private readonly string kind;
+
+        protected DevicesListRequest(IClientService service, string customerId, string kind) : base(service)
+        {
+            CustomerId = customerId;
+            this.kind = kind;
+        }
+
+        [RequestParameter("customerId", RequestParameterType.Path)]
+        public virtual string CustomerId { get; private set; }
+
+        [RequestParameter("projection", RequestParameterType.Query)]
+        public virtual ProjectionEnum? Projection { get; set; }
+
+        public override string RestPath { get { return "admin/directory/v1/customer/{customerId}/devices/" + kind; } }
+
+        public enum ProjectionEnum { [StringValue("FULL")] FULL }
+    }
+
     public class MobiledevicesResource
     {
         private readonly IClientService service;
@@ -103,15 +127,11 @@ namespace Google.Apis.Admin.Directory.directory_v1
             return new ListRequest(service, customerId);
         }
 
-        public class ListRequest : DirectoryBaseServiceRequest<MobileDevices>
+        public class ListRequest : DevicesListRequest<MobileDevices>
         {
-            public ListRequest(IClientService service, string customerId) : base(service)
+            public ListRequest(IClientService service, string customerId) : base(service, customerId, "mobile")
             {
-                CustomerId = customerId;
             }
-
-            [RequestParameter("customerId", RequestParameterType.Path)]
-            public virtual string CustomerId { get; private set; }
 
             [RequestParameter("maxResults", RequestParameterType.Query)]
             public virtual int? MaxResults { get; set; }
@@ -119,14 +139,7 @@ namespace Google.Apis.Admin.Directory.directory_v1
             [RequestParameter("orderBy", RequestParameterType.Query)]
             public virtual OrderByEnum? OrderBy { get; set; }
 
-            [RequestParameter("projection", RequestParameterType.Query)]
-            public virtual ProjectionEnum? Projection { get; set; }
-
-            public override string RestPath { get { return "admin/directory/v1/customer/{customerId}/devices/mobile"; } }
-
             public enum OrderByEnum { [StringValue("deviceId")] DeviceId }
-
-            public enum ProjectionEnum { [StringValue("FULL")] FULL }
         }
     }
 
@@ -144,27 +157,16 @@ namespace Google.Apis.Admin.Directory.directory_v1
             return new ListRequest(service, customerId);
         }
 
-        public class ListRequest : DirectoryBaseServiceRequest<ChromeOsDevices>
+        public class ListRequest : DevicesListRequest<ChromeOsDevices>
         {
-            public ListRequest(IClientService service, string customerId) : base(service)
+            public ListRequest(IClientService service, string customerId) : base(service, customerId, "chromeos")
             {
-                CustomerId = customerId;
             }
-
-            [RequestParameter("customerId", RequestParameterType.Path)]
-            public virtual string CustomerId { get; private set; }
 
             [RequestParameter("orderBy", RequestParameterType.Query)]
             public virtual OrderByEnum? OrderBy { get; set; }
 
-            [RequestParameter("projection", RequestParameterType.Query)]
-            public virtual ProjectionEnum? Projection { get; set; }
-
-            public override string RestPath { get { return "admin/directory/v1/customer/{customerId}/devices/chromeos"; } }
-
             public enum OrderByEnum { [StringValue("serialNumber")] SerialNumber }
-
-            public enum ProjectionEnum { [StringValue("FULL")] FULL }
         }
     }
 
