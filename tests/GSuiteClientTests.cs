@@ -19,7 +19,7 @@ namespace Backend.Tests
         private const string Google = "http://127.0.0.1:8081/";
         private readonly GSuiteClient _client = new GSuiteClient("C01standin", "census-import@example.org");
 
-        /// <summary>Signs in to the stand-in as a web client would and returns its access token.</summary>
+        /// <summary>Signs in to the stand-in as a web client would; a Directory service with that token.</summary>
         private static async Task<DirectoryService> Service()
         {
             using (var http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }))

@@ -39,24 +39,21 @@ namespace Backend.Tests
             File.WriteAllText(SessionFile, _session);
         }
 
-        /// <summary>Sends the request, then follows the redirects; returns every address visited after it.</summary>
-        private async Task<List<string>> Follow(HttpRequestMessage request, Action<HttpResponseMessage> last = null)
+        /// <summary>
+        /// Opens ChomeOSDevicesToXML as a browser would and follows the redirects (sign-in when
+        /// needed); returns every address visited after it.
+        /// </summary>
+        private async Task<List<string>> SignInThroughChromeOsDevices()
         {
             var visited = new List<string>();
-            var response = await _browser.SendAsync(request);
+            var response = await _browser.GetAsync(Site + "GSuite/ChomeOSDevicesToXML?username=admin");
             while (response.StatusCode == HttpStatusCode.Found)
             {
                 var next = new Uri(response.RequestMessage.RequestUri, response.Headers.Location);
                 visited.Add(next.ToString());
                 response = await _browser.GetAsync(next);
             }
-            last?.Invoke(response);
             return visited;
-        }
-
-        private Task<List<string>> SignInThroughChromeOsDevices()
-        {
-            return Follow(new HttpRequestMessage(HttpMethod.Get, Site + "GSuite/ChomeOSDevicesToXML?username=admin"));
         }
 
         private static IEnumerable<string> Values(string xmlFile, string element)
