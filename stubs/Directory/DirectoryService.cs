@@ -66,6 +66,9 @@ namespace Google.Apis.Admin.Directory.directory_v1
         [RequestParameter("key", RequestParameterType.Query)]
         public virtual string Key { get; set; }
 
+        [RequestParameter("pageToken", RequestParameterType.Query)]
+        public virtual string PageToken { get; set; }
+
         public override string MethodName { get { return "list"; } }
 
         public override string HttpMethod { get { return "GET"; } }
@@ -226,6 +229,9 @@ namespace Google.Apis.Admin.Directory.directory_v1.Data
     {
         [JsonProperty("mobiledevices")]
         public virtual IList<MobileDevice> Mobiledevices { get; set; }
+
+        [JsonProperty("nextPageToken")]
+        public virtual string NextPageToken { get; set; }
     }
 
     public class ChromeOsDevice
@@ -241,6 +247,9 @@ namespace Google.Apis.Admin.Directory.directory_v1.Data
     {
         [JsonProperty("chromeosdevices")]
         public virtual IList<ChromeOsDevice> Chromeosdevices { get; set; }
+
+        [JsonProperty("nextPageToken")]
+        public virtual string NextPageToken { get; set; }
     }
 
     public class User
@@ -253,5 +262,8 @@ namespace Google.Apis.Admin.Directory.directory_v1.Data
     {
         [JsonProperty("users")]
         public virtual IList<User> UsersValue { get; set; }
+
+        [JsonProperty("nextPageToken")]
+        public virtual string NextPageToken { get; set; }
     }
 }

@@ -6,7 +6,9 @@
 //   GET  /admin/directory/v1/customer/{customer}/devices/mobile | /devices/chromeos
 //   GET  /admin/directory/v1/users?customer={customer}
 //                           with a token it issued: the customer's records from google-directory.json,
-//                           ordered by orderBy, cut at maxResults; an unknown customer is 404
+//                           ordered by orderBy, in pages of maxResults (all when none) from pageToken
+//                           on, with nextPageToken while more remain; with fields, only the top-level
+//                           fields it names; an unknown customer is 404
 using System;
 using System.Collections.Concurrent;
 using System.IO;
@@ -141,12 +143,26 @@ namespace GoogleServer
             string orderBy = request.QueryString["orderBy"];
             string field = orderBy == "email" ? "primaryEmail" : orderBy;
             var listed = field == null ? records.AsEnumerable() : records.OrderBy(record => (string)record[field], StringComparer.Ordinal);
-            int maxResults;
-            if (int.TryParse(request.QueryString["maxResults"], out maxResults))
+            int skipped, maxResults;
+            int.TryParse(request.QueryString["pageToken"], out skipped);
+            listed = listed.Skip(skipped);
+            var page = new JObject { ["kind"] = "admin#directory#" + collection };
+            if (int.TryParse(request.QueryString["maxResults"], out maxResults) && listed.Count() > maxResults)
             {
                 listed = listed.Take(maxResults);
+                page["nextPageToken"] = (skipped + maxResults).ToString();
             }
-            Reply(response, 200, new JObject { ["kind"] = "admin#directory#" + collection, [collection] = new JArray(listed) });
+            page[collection] = new JArray(listed);
+            // Partial response: with fields, only the top-level fields it names are sent.
+            string fields = request.QueryString["fields"];
+            foreach (var property in page.Properties().ToList())
+            {
+                if (fields != null && !fields.Split(',').Contains(property.Name))
+                {
+                    property.Remove();
+                }
+            }
+            Reply(response, 200, page);
         }
 
         private static void Error(HttpListenerResponse response, int status, string message)
