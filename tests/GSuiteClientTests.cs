@@ -12,7 +12,8 @@ namespace Backend.Tests
 {
     /// <summary>
     /// Against the Google stand-in on 127.0.0.1:8081, whose customer C01standin has three mobile and
-    /// three ChromeOS devices and two users, out of order.
+    /// three ChromeOS devices and two users, out of order; C02large has 52 mobile devices and 11 users,
+    /// more than one page of each.
     /// </summary>
     public class GSuiteClientTests
     {
@@ -48,6 +49,9 @@ namespace Backend.Tests
             var devices = await _client.GetMobileDevices(await Service());
             Assert.Equal(new[] { "mob-0100", "mob-0200", "mob-0300" }, devices.Select(d => d.DeviceId));
             Assert.Equal("iPhone 13", devices[0].Model);
+
+            var large = await new GSuiteClient("C02large", "census-import@example.org").GetMobileDevices(await Service());
+            Assert.Equal(Enumerable.Range(1, 52).Select(i => "mob-" + i.ToString("000")), large.Select(d => d.DeviceId));
         }
 
         [Fact]
@@ -64,6 +68,10 @@ namespace Backend.Tests
             Assert.Null(await _client.GetMobileDevices());
             await _client.GetMobileDevices(await Service());
             Assert.Equal(new[] { "admin@school.example.org", "teacher@school.example.org" }, _client.GetUsers().Select(u => u.PrimaryEmail));
+
+            var large = new GSuiteClient("C02large", "census-import@example.org");
+            await large.GetMobileDevices(await Service());
+            Assert.Equal(Enumerable.Range(1, 11).Select(i => "pupil" + i.ToString("00") + "@large.example.org"), large.GetUsers().Select(u => u.PrimaryEmail));
         }
     }
 }

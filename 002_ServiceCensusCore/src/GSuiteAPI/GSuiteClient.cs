@@ -5,7 +5,9 @@ using Google.Apis.Services;
 using MqUtilsNET;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
+using Google.Apis.Requests;
 using IO = System.IO;
 using Google.Apis.Util.Store;
 using System.Threading;
@@ -54,16 +56,17 @@ namespace GSuiteAPI
                     {
                         // Define parameters of request.
                         MobiledevicesResource.ListRequest request = _service.Mobiledevices.List(_user);
-                        // Only one page of at most 50 devices is fetched. The field mask leaves
-                        // out nextPageToken, so later pages are never requested.
+                        // Pages of at most 50 devices are fetched, each with the token of the next
+                        // one, until the last page.
                         request.MaxResults = 50;
                         request.OrderBy = MobiledevicesResource.ListRequest.OrderByEnum.DeviceId;
                         request.Projection = MobiledevicesResource.ListRequest.ProjectionEnum.FULL;
-                        request.Fields = "etag,kind,mobiledevices";
+                        request.Fields = "etag,kind,mobiledevices,nextPageToken";
 
                         request.Key = this._key;
 
-                        mobileDevices = request.Execute().Mobiledevices;
+                        mobileDevices = new PageStreamer<MobileDevice, MobiledevicesResource.ListRequest, MobileDevices, string>(
+                            (page, token) => page.PageToken = token, page => page.NextPageToken, page => page.Mobiledevices).Fetch(request).ToList();
                     }
 
                     return mobileDevices;
@@ -102,14 +105,15 @@ namespace GSuiteAPI
                         // Define parameters of request.
                         ChromeosdevicesResource.ListRequest request = _service.Chromeosdevices.List(_user);
 
-                        // No MaxResults is set, so the server's default page size applies and only
-                        // the first page is read.
+                        // No MaxResults is set, so the server's default page size applies; every
+                        // page is read.
                         request.OrderBy = ChromeosdevicesResource.ListRequest.OrderByEnum.SerialNumber;
                         request.Projection = ChromeosdevicesResource.ListRequest.ProjectionEnum.FULL;
 
                         request.Key = this._key;
 
-                        chromeOsDevices = request.Execute().Chromeosdevices;
+                        chromeOsDevices = new PageStreamer<ChromeOsDevice, ChromeosdevicesResource.ListRequest, ChromeOsDevices, string>(
+                            (page, token) => page.PageToken = token, page => page.NextPageToken, page => page.Chromeosdevices).Fetch(request).ToList();
                     }
 
                     return chromeOsDevices;
@@ -147,14 +151,15 @@ namespace GSuiteAPI
                     // Define parameters of request.
                     UsersResource.ListRequest request = _service.Users.List(); //Users
                     request.Customer = _user;
-                    // Only the first page of at most ten users is returned.
+                    // Pages of at most ten users are read until the last one.
                     request.MaxResults = 10;//Users
                     request.OrderBy = UsersResource.ListRequest.OrderByEnum.Email;//Users
                     request.Projection = UsersResource.ListRequest.ProjectionEnum.Full;
                     request.Key = this._key;
 
 
-                    users = request.Execute().UsersValue;
+                    users = new PageStreamer<User, UsersResource.ListRequest, Users, string>(
+                        (page, token) => page.PageToken = token, page => page.NextPageToken, page => page.UsersValue).Fetch(request).ToList();
                 }
             }
             catch (Exception ex)
