@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using GSuiteAPI;
 using Xunit;
@@ -28,6 +29,13 @@ namespace Backend.Tests
             await _store.DeleteAsync<string>("u1");
             Assert.Null(await _store.GetAsync<string>("u1"));
             Assert.Equal(42, await new EFDataStore().GetAsync<int>("u1"));
+        }
+
+        [Fact]
+        public async Task ConcurrentStoresKeepEveryEntry()
+        {
+            await Task.WhenAll(Enumerable.Range(0, 1000).Select(i => _store.StoreAsync("u" + i, i)));
+            Assert.Equal(1000, SessionGsuite.Credentials.Count);
         }
 
         [Fact]

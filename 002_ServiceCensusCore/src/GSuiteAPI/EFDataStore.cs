@@ -18,10 +18,13 @@ namespace GSuiteAPI
     /// <summary>
     /// IDataStore kept in the static SessionGsuite.Credentials list, so every instance and every
     /// request in the process sees the same entries. Values are stored as JSON strings under the
-    /// key built by GenerateStoredKey.
+    /// key built by GenerateStoredKey. Requests run at once, so the list is read and changed under
+    /// CredentialsLock.
     /// </summary>
     public class EFDataStore : IDataStore
     {
+        private static readonly object CredentialsLock = new object();
+
         public EFDataStore()
         {
             MqEventLog.LogError("EFDataStore: ");
@@ -61,11 +64,14 @@ namespace GSuiteAPI
 
             await Task.Run(() =>
             {
-                var c = (from y in SessionGsuite.Credentials
-                          where y.Key == GenerateStoredKey(key, typeof(T))
-                          select y
-                ).FirstOrDefault();
-                SessionGsuite.Credentials.Remove(c);
+                lock (CredentialsLock)
+                {
+                    var c = (from y in SessionGsuite.Credentials
+                              where y.Key == GenerateStoredKey(key, typeof(T))
+                              select y
+                    ).FirstOrDefault();
+                    SessionGsuite.Credentials.Remove(c);
+                }
             });
         }
 
@@ -88,10 +94,14 @@ namespace GSuiteAPI
                 var generatedKey = GenerateStoredKey(key, typeof(T));
                 MqEventLog.LogError("GetAsync + generatedKey: " + generatedKey);
 
-                Item c = (from x in SessionGsuite.Credentials
-                              where x.Key == generatedKey
-                              select x
+                Item c;
+                lock (CredentialsLock)
+                {
+                    c = (from x in SessionGsuite.Credentials
+                         where x.Key == generatedKey
+                         select x
                     ).FirstOrDefault();
+                }
 
                 if (c != null)
                 {
@@ -131,19 +141,22 @@ namespace GSuiteAPI
                     // An entry is added only when none exists, so each generated key has at most
                     // one entry. SingleOrDefault throws InvalidOperationException if that ever
                     // fails to hold.
-                    var c = SessionGsuite.Credentials.SingleOrDefault(x => x.Key == generatedKey);
+                    lock (CredentialsLock)
+                    {
+                        var c = SessionGsuite.Credentials.SingleOrDefault(x => x.Key == generatedKey);
 
-                    if (c == null)
-                    {
-                        SessionGsuite.Credentials.Add(new Item()
+                        if (c == null)
                         {
-                            Key = generatedKey,
-                            Value = json
-                        });
-                    }
-                    else
-                    {
-                        c.Value = json;
+                            SessionGsuite.Credentials.Add(new Item()
+                            {
+                                Key = generatedKey,
+                                Value = json
+                            });
+                        }
+                        else
+                        {
+                            c.Value = json;
+                        }
                     }
                 }
                 catch (Exception ex)
