@@ -40,19 +40,27 @@ namespace Backend.Tests
         }
 
         /// <summary>
-        /// Opens ChomeOSDevicesToXML as a browser would and follows the redirects (sign-in when
-        /// needed); returns every address visited after it.
+        /// Follows the redirects of a response as a browser would (sign-in when needed), adding each
+        /// address to visited; returns the last response.
         /// </summary>
-        private async Task<List<string>> SignInThroughChromeOsDevices()
+        private async Task<HttpResponseMessage> FollowRedirects(HttpResponseMessage response, List<string> visited)
         {
-            var visited = new List<string>();
-            var response = await _browser.GetAsync(Site + "GSuite/ChomeOSDevicesToXML?username=admin");
             while (response.StatusCode == HttpStatusCode.Found)
             {
                 var next = new Uri(response.RequestMessage.RequestUri, response.Headers.Location);
                 visited.Add(next.ToString());
                 response = await _browser.GetAsync(next);
             }
+            return response;
+        }
+
+        /// <summary>
+        /// Opens ChomeOSDevicesToXML and follows its redirects; returns every address visited after it.
+        /// </summary>
+        private async Task<List<string>> SignInThroughChromeOsDevices()
+        {
+            var visited = new List<string>();
+            await FollowRedirects(await _browser.GetAsync(Site + "GSuite/ChomeOSDevicesToXML?username=admin"), visited);
             return visited;
         }
 
@@ -102,12 +110,11 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public async Task MobileDevicesToXmlAnswersSuccessAfterSignIn()
+        public async Task MobileDevicesToXmlSignsInThenAnswersSuccess()
         {
-            await SignInThroughChromeOsDevices();
-            File.Delete(MobileXml);
-
-            var response = await _browser.PostAsync(Site + "GSuite/MobileDevicesToXML", null);
+            var visited = new List<string>();
+            var response = await FollowRedirects(await _browser.PostAsync(Site + "GSuite/MobileDevicesToXML", null), visited);
+            Assert.Equal(Site + "GSuite/MobileDevicesToXML", visited.Last());
             Assert.Contains("\"success\":true", await response.Content.ReadAsStringAsync());
             Assert.Equal(new[] { "mob-0100", "mob-0200", "mob-0300" }, Values(MobileXml, "DeviceId"));
         }
@@ -130,7 +137,7 @@ namespace Backend.Tests
         [Theory]
         [InlineData(null)]
         [InlineData("User=someone-else\nGSuitePrivateKey=C01standin\n")]
-        public async Task WithoutATrustedSessionNothingIsWrittenButBothActionsAnswer(string session)
+        public async Task WithoutATrustedSessionNothingIsWrittenAndBothActionsFail(string session)
         {
             await SignInThroughChromeOsDevices();
             File.Delete(MobileXml);
@@ -146,8 +153,9 @@ namespace Backend.Tests
             }
 
             var response = await _browser.PostAsync(Site + "GSuite/MobileDevicesToXML", null);
-            Assert.Contains("\"success\":true", await response.Content.ReadAsStringAsync());
-            Assert.Equal(new[] { Site + "GSuite/IndexAsync" }, await SignInThroughChromeOsDevices());
+            Assert.Contains("\"success\":false", await response.Content.ReadAsStringAsync());
+            response = await _browser.GetAsync(Site + "GSuite/ChomeOSDevicesToXML?username=admin");
+            Assert.Contains("\"success\":false", await response.Content.ReadAsStringAsync());
             Assert.False(File.Exists(MobileXml) || File.Exists(ChromeOsXml) || File.Exists(ImportLog));
         }
     }

@@ -22,7 +22,8 @@ namespace ServiceCensusCore.Controllers
         private const string ApplicationName = "Bravovio ChromeBooks";
         private string _strPath = @"C:\Program Files (x86)\Vector\ConnectServer\Import\ExternalData\";
 
-        [HttpPost]
+        // After sign-in the callback redirects the browser back here with a GET.
+        [AcceptVerbs(HttpVerbs.Get | HttpVerbs.Post)]
         public async Task<ActionResult> MobileDevicesToXML(string userName)
         {
             try
@@ -51,8 +52,7 @@ namespace ServiceCensusCore.Controllers
                     MqCenCore.VNLogonInfoFile logonInfo = new MqCenCore.VNLogonInfoFile(MqCenCore.VNLogonInfoFile.GetServiceLogonInfoFile());
 
                     // Service-account settings come from the census session, so nothing is fetched
-                    // or written when the trusted session fails to open; the JSON success message
-                    // is still returned.
+                    // or written when the trusted session fails to open, and the answer says so.
                     if (sess.OpenTrustedSession(logonInfo.User, logonInfo.CenSessionFile, "<trusted-session-key>"))
                     {
                         string privateKey = sess.Settings.GetSettingValue(MqCenCore.ConfigurationItemManager.Setting.GSuitePrivateKey);
@@ -70,7 +70,10 @@ namespace ServiceCensusCore.Controllers
                         // file name, so each run replaces the previous file.
                         _converter.ConvertToVNXML(_strPath + "MobileDevices\\", "MobileDevices.xml", mobileDevices);
                     }
-
+                    else
+                    {
+                        return Json(new { success = false, message = "The census session could not be opened." }, JsonRequestBehavior.AllowGet);
+                    }
 
                     return Json(new
                     {
@@ -156,7 +159,10 @@ namespace ServiceCensusCore.Controllers
                         await _importTool.Run("46");
                         await _importTool.Run("47");
                     }
-                    // Redirects to the index page even when the trusted session did not open.
+                    else
+                    {
+                        return Json(new { success = false, flag = false, message = "The census session could not be opened." }, JsonRequestBehavior.AllowGet);
+                    }
                     return RedirectToAction("IndexAsync", "GSuite");
                 }
                 else
