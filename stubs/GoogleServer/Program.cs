@@ -145,14 +145,14 @@ namespace GoogleServer
             var listed = field == null ? records.AsEnumerable() : records.OrderBy(record => (string)record[field], StringComparer.Ordinal);
             int skipped, maxResults;
             int.TryParse(request.QueryString["pageToken"], out skipped);
-            listed = listed.Skip(skipped);
+            var remaining = listed.Skip(skipped).ToList();
             var page = new JObject { ["kind"] = "admin#directory#" + collection };
-            if (int.TryParse(request.QueryString["maxResults"], out maxResults) && listed.Count() > maxResults)
+            if (int.TryParse(request.QueryString["maxResults"], out maxResults) && remaining.Count > maxResults)
             {
-                listed = listed.Take(maxResults);
+                remaining = remaining.Take(maxResults).ToList();
                 page["nextPageToken"] = (skipped + maxResults).ToString();
             }
-            page[collection] = new JArray(listed);
+            page[collection] = new JArray(remaining);
             // Partial response: with fields, only the top-level fields it names are sent.
             string fields = request.QueryString["fields"];
             foreach (var property in page.Properties().ToList())
