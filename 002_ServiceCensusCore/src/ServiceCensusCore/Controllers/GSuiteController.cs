@@ -18,7 +18,7 @@ namespace ServiceCensusCore.Controllers
     {
         private Converter _converter;
         private XMLImportToolManager _importTool;
-        private GSuiteClient _manager;
+        private GSuiteClient _client;
         private const string ApplicationName = "Bravovio ChromeBooks";
         private string _strPath = @"C:\Program Files (x86)\Vector\ConnectServer\Import\ExternalData\";
 
@@ -59,9 +59,9 @@ namespace ServiceCensusCore.Controllers
                         string accountEmail = sess.Settings.GetSettingValue(MqCenCore.ConfigurationItemManager.Setting.GSuiteServiceAccountEmail);
                         // A new client is built per request from the stored key and account email;
                         // the field is overwritten by every call.
-                        _manager = new GSuiteClient(privateKey, accountEmail);
+                        _client = new GSuiteClient(privateKey, accountEmail);
 
-                        var mobileDevices = await _manager.GetMobileDevices(service);
+                        var mobileDevices = await _client.GetMobileDevices(service);
 
                         MqCenCore.VNProject devicesProject = sess.OpenProject(MqCenCore.VNProject.ProjTemplate.GoogleDevices);
                         _converter = new Converter(devicesProject, RecordImporter.Enums.XMLConverterSpecialCondition.GSuiteDeviceManager);
@@ -131,22 +131,22 @@ namespace ServiceCensusCore.Controllers
                     });
 
 
-                    var metadataService = new MqCenCore.MqCensusSessionCore();
+                    var sess = new MqCenCore.MqCensusSessionCore();
                     MqCenCore.VNLogonInfoFile logonInfo = new MqCenCore.VNLogonInfoFile(MqCenCore.VNLogonInfoFile.GetServiceLogonInfoFile());
 
-                    if (metadataService.OpenTrustedSession(logonInfo.User, logonInfo.CenSessionFile, "<trusted-session-key>"))
+                    if (sess.OpenTrustedSession(logonInfo.User, logonInfo.CenSessionFile, "<trusted-session-key>"))
                     {
-                        string privateKey = metadataService.Settings.GetSettingValue(MqCenCore.ConfigurationItemManager.Setting.GSuitePrivateKey);
-                        string accountEmail = metadataService.Settings.GetSettingValue(MqCenCore.ConfigurationItemManager.Setting.GSuiteServiceAccountEmail);
-                        _manager = new GSuiteClient(privateKey, accountEmail);
+                        string privateKey = sess.Settings.GetSettingValue(MqCenCore.ConfigurationItemManager.Setting.GSuitePrivateKey);
+                        string accountEmail = sess.Settings.GetSettingValue(MqCenCore.ConfigurationItemManager.Setting.GSuiteServiceAccountEmail);
+                        _client = new GSuiteClient(privateKey, accountEmail);
 
 
                         // Both device lists are fetched before anything is written, so a failure
                         // in either call leaves both XML files untouched.
-                        var chromeOSDevices = await _manager.GetChromeOsDevices(service);
-                        var mobileDevices = await _manager.GetMobileDevices(service);
+                        var chromeOSDevices = await _client.GetChromeOsDevices(service);
+                        var mobileDevices = await _client.GetMobileDevices(service);
 
-                        MqCenCore.VNProject devicesProject = metadataService.OpenProject(MqCenCore.VNProject.ProjTemplate.GoogleDevices);
+                        MqCenCore.VNProject devicesProject = sess.OpenProject(MqCenCore.VNProject.ProjTemplate.GoogleDevices);
                         _converter = new Converter(devicesProject, RecordImporter.Enums.XMLConverterSpecialCondition.GSuiteDeviceManager);
 
                         _converter.ConvertToVNXML(_strPath + "ChromeOsDevices\\", "ChomeOSDevices.xml", chromeOSDevices);
