@@ -89,7 +89,7 @@ namespace ServiceCensusCore.Controllers
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 throw;
@@ -171,7 +171,7 @@ namespace ServiceCensusCore.Controllers
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw;
             }
