@@ -106,8 +106,7 @@ namespace GSuiteAPI
                 if (c != null)
                 {
                     MqEventLog.LogError("GetAsync + generatedKey: " + c.Key);
-                    T result = c != null ? JsonConvert.DeserializeObject<T>(c.Value) : default(T);
-                    return Task.FromResult<T>(result);
+                    return Task.FromResult(JsonConvert.DeserializeObject<T>(c.Value));
                 }
                 else
                 {

@@ -88,9 +88,7 @@ namespace GSuiteAPI
             // The service is kept on the instance, so later calls without a service argument reuse
             // it.
             this._service = service;
-            var d = await GetMobileDevices();
-
-            return d;
+            return await GetMobileDevices();
         }
 
         public async Task<IList<ChromeOsDevice>> GetChromeOsDevices()
@@ -133,9 +131,7 @@ namespace GSuiteAPI
         public async Task<IList<ChromeOsDevice>> GetChromeOsDevices(DirectoryService service)
         {
             this._service = service;
-            var d = await GetChromeOsDevices();
-
-            return d;
+            return await GetChromeOsDevices();
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace ServiceCensusCore.Controllers
                 // removed. The URL must contain a "?", otherwise IndexOf returns -1 and Substring
                 // throws.
                 callBackUrl = callBackUrl.Substring(0, callBackUrl.IndexOf("?"));
-                var token = await Flow.ExchangeCodeForTokenAsync(UserId, authorizationCode.Code, callBackUrl, CancellationToken.None).ConfigureAwait(false);
+                await Flow.ExchangeCodeForTokenAsync(UserId, authorizationCode.Code, callBackUrl, CancellationToken.None).ConfigureAwait(false);
                 // The state carries the page that started sign-in; the user is sent back there so
                 // that page can now find the stored credential.
                 var redirectUri = await AuthWebUtility.ExtracRedirectFromState(Flow.DataStore, UserId, authorizationCode.State).ConfigureAwait(false);
