@@ -26,8 +26,8 @@ namespace Access {
 		private void Init() {
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
 			// Interface identifier of the event source interface passed to FindConnectionPoint;
-			// the bytes must match the sink's interface exactly or the lookup fails.
-			Guid tmpGuid = new Guid(new byte[]{0xfb, 0xdc, 0x1f, 0x33, 0x31, 0xcf, 0xcd, 0x11, 0x87, 0x01, 0x00, 0xaa, 0x00, 0x3f, 0x0f, 0x07});
+			// it must be the sink's interface exactly or the lookup fails.
+			Guid tmpGuid = typeof(_FormEvents).GUID;
 			// A failed lookup surfaces as a COMException here, before any field is assigned, so
 			// both fields stay null and the next add tries again.
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid,out tmp);
