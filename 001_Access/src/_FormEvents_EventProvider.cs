@@ -31,7 +31,7 @@ namespace Access {
 			// A failed lookup surfaces as a COMException here, before any field is assigned, so
 			// both fields stay null and the next add tries again.
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid,out tmp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tmp;
+			m_ConnectionPoint = tmp;
 			// A fresh list on every Init, so sinks from before a teardown are never mixed with
 			// sinks from the new connection point.
 			m_aEventSinkHelpers = new ArrayList();
