@@ -62,12 +62,13 @@ namespace GSuiteAPI
                 throw new System.ArgumentException("Key MUST have a value");
             }
 
+            var generatedKey = GenerateStoredKey(key, typeof(T));
             await Task.Run(() =>
             {
                 lock (CredentialsLock)
                 {
                     var c = (from y in SessionGsuite.Credentials
-                              where y.Key == GenerateStoredKey(key, typeof(T))
+                              where y.Key == generatedKey
                               select y
                     ).FirstOrDefault();
                     SessionGsuite.Credentials.Remove(c);
